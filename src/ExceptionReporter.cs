@@ -75,9 +75,7 @@ namespace TELVEVIO.CCW.ExceptionReporter
                 return;
             }
 
-            var lc = exs.Cast<CCWException>().Select(exception => new OutputMessage(exception.Message, exception.Type));
-
-            MsgReporter.Report(paneTitle , lc);
+            MsgReporter.Report(paneTitle , exs.Select(exception => new OutputMessage(exception.Message, exception.Type)));
         }
 
     }
