@@ -145,7 +145,7 @@ namespace TELVEVIO.CCW.ExceptionReporter
         {
             // The three trailing arguments are passed as fixed values for every message sent
             // through this reporter.
-            TELVEVIO.CCW.CCWShellUtilities.Micro800Utility.GenerateOutput(title, outputMessages, false, string.Empty, false);
+            Micro800Utility.GenerateOutput(title, outputMessages, false, string.Empty, false);
         }
     }
 
